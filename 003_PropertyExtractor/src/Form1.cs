@@ -5,9 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SolidWorks.Interop;
-using SolidWorks.Interop.swconst;
-using SolidWorks.Interop.sldworks;
-using SolidWorks.Interop.swpublished;
 using SolidWorks.Interop.swdocumentmgr;
 
 namespace PropertyExtractor
