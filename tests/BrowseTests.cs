@@ -28,6 +28,12 @@ namespace Tests
 
         protected string[] Texts(TreeNodeCollection nodes) { return nodes.Cast<TreeNode>().Select(n => n.Text).ToArray(); }
 
+        // Every node's text, indented two spaces a level.
+        protected string[] Outline(TreeNodeCollection nodes, string indent = "")
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { indent + n.Text }.Concat(Outline(n.Nodes, indent + "  "))).ToArray();
+        }
+
         protected void Browse(string subDirectories)
         {
             Assert.Equal(new[] { "Browse For Folder", "Search sub-directories?" },

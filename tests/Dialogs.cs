@@ -21,9 +21,16 @@ namespace Tests
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
         }
 
-        public static void Call(object owner, string method, params object[] args)
+        public static void SetField(object owner, string name, object value)
         {
-            try { owner.GetType().GetMethod(method, Private).Invoke(owner, args); }
+            owner.GetType().GetField(name, Private).SetValue(owner, value);
+        }
+
+        // An event handler is called with the owner as its sender.
+        public static void Call(object owner, string name)
+        {
+            MethodInfo method = owner.GetType().GetMethod(name, Private);
+            try { method.Invoke(owner, method.GetParameters().Length == 0 ? null : new[] { owner, EventArgs.Empty }); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
@@ -45,7 +52,7 @@ namespace Tests
                 else dialog.Close();
             };
             timer.Start();
-            try { Call(form, handler, form, EventArgs.Empty); }
+            try { Call(form, handler); }
             finally { timer.Dispose(); }
             return shown;
         }
@@ -68,11 +75,12 @@ namespace Tests
             };
         }
 
-        public static Action<Form> SaveAs(string path)
+        // Types the path over the file name that the dialog was given.
+        public static Action<Form> SaveAs(string fileName, string path)
         {
             return dialog =>
             {
-                Find<ComboBox>(dialog, c => true).Text = path;
+                Find<ComboBox>(dialog, c => c.Text == fileName).Text = path;
                 Press("Save")(dialog);
             };
         }

@@ -166,6 +166,12 @@ namespace PropertyExtractor
                 return;
             }
 
+            ExtractProperties();
+        }
+
+        // Extract the properties of every listed file through the Document Manager in swDM
+        private void ExtractProperties()
+        {
             blackwhitelist = new List<string>();
 
             // If a filter has been entered
@@ -181,8 +187,8 @@ namespace PropertyExtractor
             // Loop all files
             foreach (string doc in filelist.ToArray())
             {
-                // AddItem reads property values through the swDoc field, so it must hold this
-                // document until CloseDoc has run.
+                // AddItem reads the document's own property values through the swDoc field, so it
+                // must hold this document until CloseDoc has run.
                 swDoc = (SwDMDocument12)swDM.GetDocument(doc, GetDocType(doc), true, out swOpenErrors);
 
                 // A file that fails to open gets a warning and keeps whatever child nodes it had
@@ -243,7 +249,7 @@ namespace PropertyExtractor
                                     TreeNode conf = tn.Nodes.Add(":: " + config);
 
                                     foreach (string propName in PropertyNames)
-                                        AddItem(conf, propName);
+                                        AddItem(conf, propName, swDMConfig);
                                 }
                             }
                         }
@@ -260,7 +266,7 @@ namespace PropertyExtractor
             bSaveResults.Enabled = true;
         }
 
-        private void AddItem(TreeNode tn, string name)
+        private void AddItem(TreeNode tn, string name, SwDMConfiguration8 swDMConfig = null)
         {
             //Perform blacklist/whitelist checking
             if (bUseList)
@@ -279,7 +285,7 @@ namespace PropertyExtractor
             // Add node
             try
             {
-                tn.Nodes.Add(name + ": " + swDoc.GetCustomProperty(name, out swInfoType));
+                tn.Nodes.Add(name + ": " + (swDMConfig == null ? swDoc.GetCustomProperty(name, out swInfoType) : swDMConfig.GetCustomProperty(name, out swInfoType)));
             }
             catch
             {
