@@ -12,6 +12,8 @@ namespace Tests
         public void ControlsGoInRowsThatWrapBelowTheTallestSoFar()
         {
             LayoutPanel panel = new LayoutPanel { Width = 200, ItemMargin = 10 };
+            int added = 0;
+            panel.ControlAdded += (sender, e) => added++;
             Size[] sizes =
             {
                 new Size(300, 50), // too wide for the empty first row, and stays on it
@@ -25,6 +27,7 @@ namespace Tests
 
             Assert.Equal(new[] { new Point(0, 0), new Point(0, 60), new Point(60, 60), new Point(120, 60), new Point(0, 120) },
                 panel.Controls.Cast<Control>().Select(c => c.Location));
+            Assert.Equal(sizes.Length, added);
         }
     }
 }

@@ -40,6 +40,7 @@ namespace BelnoRen
             x += c.Width + ItemMargin;
             // maxY is never reset per row, so a tall early control spaces all later rows.
             maxY = Math.Max(maxY, c.Height);
+            base.OnControlAdded(e);
         }
 
         protected override void Dispose(bool disposing)
