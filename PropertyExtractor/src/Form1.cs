@@ -60,9 +60,9 @@ namespace PropertyExtractor
                         // still lets the others be searched.
                         try
                         {
-                            var fileList = Directory.GetFiles(sFolder, "*" + ext, subDir == true ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
+                            var files = Directory.GetFiles(sFolder, "*" + ext, subDir == true ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly);
 
-                            foreach (String f in fileList)
+                            foreach (String f in files)
                             {
                                 // Names starting with ~$ are temporary owner files, not documents,
                                 // and are left out.
